@@ -12,7 +12,7 @@ namespace AspNetCoreGeneratedDocument
     using global::Microsoft.AspNetCore.Mvc.ViewFeatures;
     using global::Microsoft.AspNetCore.Razor.Hosting;
     using global::Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
-    using TorvaVio.Console;
+    using SmartData.Console;
 
 #line default
 #line hidden
@@ -21,7 +21,7 @@ namespace AspNetCoreGeneratedDocument
     /// </summary>
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemMetadataAttribute("Identifier", "/Views/Scheduler/Index.cshtml")]
     [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
-    internal sealed class Views_Scheduler_Index : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<TorvaVio.Console.Models.SchedulerListViewModel>
+    internal sealed class Views_Scheduler_Index : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<SmartData.Console.Models.SchedulerListViewModel>
     {
         #line hidden
         #pragma warning disable 0169
@@ -30,7 +30,7 @@ namespace AspNetCoreGeneratedDocument
         /// Routes.Prefix is the source of every URL on this page.
         /// </summary>
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
-        public TorvaVio.Console.ConsoleRoutes Routes { get; private set; } = null!;
+        public SmartData.Console.ConsoleRoutes Routes { get; private set; } = null!;
 
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public global::Microsoft.AspNetCore.Mvc.ViewFeatures.IModelExpressionProvider ModelExpressionProvider { get; private set; } = null!;
@@ -45,7 +45,7 @@ namespace AspNetCoreGeneratedDocument
         public global::Microsoft.AspNetCore.Mvc.Rendering.IJsonHelper Json { get; private set; } = null!;
 
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
-        public global::Microsoft.AspNetCore.Mvc.Rendering.IHtmlHelper<TorvaVio.Console.Models.SchedulerListViewModel> Html { get; private set; } = null!;
+        public global::Microsoft.AspNetCore.Mvc.Rendering.IHtmlHelper<SmartData.Console.Models.SchedulerListViewModel> Html { get; private set; } = null!;
         #pragma warning restore 0169
         public async override global::System.Threading.Tasks.Task ExecuteAsync()
         {

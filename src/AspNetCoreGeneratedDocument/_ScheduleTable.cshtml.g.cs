@@ -16,18 +16,11 @@ namespace AspNetCoreGeneratedDocument
     using Microsoft.AspNetCore.Mvc.Razor.TagHelpers;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Mvc.ViewFeatures.Buffers;
-#nullable restore
-using SmartData.Console.ListView;
-
-#line default
-#line hidden
-#nullable disable
     using SmartData.Server.WebExtensions;
     using SmartData.Contracts;
     using SmartData.Server.Code;
     using SmartData.Server.Logging;
     using SmartData.Console.Models;
-    using SmartData;
     using System.Threading.Tasks;
     using Microsoft.AspNetCore;
     using Microsoft.AspNetCore.Hosting;
@@ -39,20 +32,11 @@ using SmartData.Console.ListView;
     using Microsoft.Extensions.Logging;
     using SmartData.Server;
     using SmartData.Tasks;
-#nullable restore
-    using SmartData.Server.Security;
-#nullable disable
     using Microsoft.AspNetCore.Html;
     using Microsoft.AspNetCore.Mvc.ModelBinding;
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Routing;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
-#nullable restore
-using SmartData.Console.ListView;
-
-#line default
-#line hidden
-#nullable disable
 #nullable restore
 using SmartData.Server.WebExtensions;
 
@@ -79,12 +63,6 @@ using SmartData.Server.Logging;
 #nullable disable
 #nullable restore
 using SmartData.Console.Models;
-
-#line default
-#line hidden
-#nullable disable
-#nullable restore
-using SmartData;
 
 #line default
 #line hidden
