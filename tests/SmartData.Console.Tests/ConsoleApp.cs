@@ -1,11 +1,13 @@
 using System.Net;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Time.Testing;
 using SmartData.Server;
 
 namespace SmartData.Console.Tests;
 
-/// <summary>The example host as it is joined, with a data folder of its own.</summary>
+/// <summary>The example host as it is joined, with a data folder and a clock of its own: nothing fires unless a test advances Clock.</summary>
 public sealed class ConsoleApp : IDisposable
 {
     private readonly WebApplicationFactory<Program> _factory;
@@ -13,11 +15,13 @@ public sealed class ConsoleApp : IDisposable
     public ConsoleApp()
     {
         _factory = new WebApplicationFactory<Program>()
-            .WithWebHostBuilder(host => host.UseSetting("SmartData:DataFolder", DataFolder));
+            .WithWebHostBuilder(host => host.UseSetting("SmartData:DataFolder", DataFolder)
+                .ConfigureTestServices(services => services.AddSingleton<TimeProvider>(Clock)));
         Client = _factory.CreateClient();
     }
 
     public string DataFolder { get; } = Directory.CreateTempSubdirectory("smartdata-tests-").FullName;
+    public FakeTimeProvider Clock { get; } = new(new DateTimeOffset(2026, 3, 2, 8, 40, 0, TimeSpan.Zero));
     public HttpClient Client { get; }
     public T Get<T>() where T : notnull => _factory.Services.GetRequiredService<T>();
     public DatabaseStore Store => Get<DatabaseStore>();

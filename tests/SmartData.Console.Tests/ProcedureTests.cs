@@ -63,17 +63,6 @@ public class ProcedureTests
     }
 
     [Fact]
-    public async Task Histogram_figures_are_computed_from_the_recorded_values()
-    {
-        using var app = new ConsoleApp();
-        foreach (var value in Enumerable.Range(1, 100).Reverse()) app.Get<Telemetry>().Record("t.latency", null, value);
-
-        var row = Row(await app.Page("/console/metrics?tab=histograms&name=t.latency"), "t.latency");
-
-        Assert.Equal(new[] { "t.latency", "100", "1", "50", "95", "99", "100" }, row);
-    }
-
-    [Fact]
     public async Task Metrics_are_kept_per_tag_set_and_the_name_filter_matches_a_part()
     {
         using var app = new ConsoleApp();

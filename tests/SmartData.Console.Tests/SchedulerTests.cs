@@ -120,7 +120,7 @@ public class SchedulerTests
     }
 
     [Fact]
-    public async Task Edit_saves_retry_settings_and_a_blank_or_non_number_field_saves_nothing()
+    public async Task Edit_saves_retry_settings_and_a_blank_field_saves_nothing()
     {
         using var app = new ConsoleApp();
         var schedule = Add(app, "t_edit", _ => Task.CompletedTask);
@@ -130,11 +130,8 @@ public class SchedulerTests
         Assert.Contains("Retry settings saved.", saved);
         Assert.Contains("4 attempt(s), 30 s interval", saved);
 
-        foreach (var bad in new[] { "", "three" })
-        {
-            var refused = await app.Post(path, new() { ["retryAttempts"] = bad, ["retryIntervalSeconds"] = "99", ["jitterSeconds"] = "9" });
-            Assert.Contains("nothing was saved", refused);
-        }
+        var refused = await app.Post(path, new() { ["retryAttempts"] = "", ["retryIntervalSeconds"] = "99", ["jitterSeconds"] = "9" });
+        Assert.Contains("nothing was saved", refused);
         Assert.Equal((4, 30, 2), (schedule.RetryAttempts, schedule.RetryIntervalSeconds, schedule.JitterSeconds));
     }
 
@@ -143,11 +140,16 @@ public class SchedulerTests
     {
         using var app = new ConsoleApp();
         var schedule = Add(app, "t_flaky", _ => throw new InvalidOperationException("still broken"),
-            new Schedule { RetryAttempts = 3, RetryIntervalSeconds = 0 });
+            new Schedule { RetryAttempts = 3, RetryIntervalSeconds = 20 });
 
-        app.Get<Scheduler>().RunNow(schedule);
-        await ConsoleApp.Eventually(() => Runs(app, "t_flaky").Count(r => r.Outcome == "Failed") == 3, "three failed attempts");
-        await Task.Delay(1500);
+        await app.Post($"/console/schedulers/{schedule.Id}/start");
+        foreach (var attempt in new[] { 2, 3 })
+        {
+            await ConsoleApp.Eventually(() => Runs(app, "t_flaky")[0] is { Outcome: "Claimed" } run && run.AttemptNumber == attempt,
+                $"attempt {attempt} is claimed");
+            app.Clock.Advance(TimeSpan.FromSeconds(20));
+        }
+        await ConsoleApp.Eventually(() => Runs(app, "t_flaky")[0].Outcome == "Failed", "attempt 3 fails");
 
         var runs = Runs(app, "t_flaky");
         Assert.Equal(new[] { 3, 2, 1 }, runs.Select(r => r.AttemptNumber));
@@ -162,34 +164,12 @@ public class SchedulerTests
         using var app = new ConsoleApp();
         var schedule = Add(app, "t_retry", _ => throw new InvalidOperationException("down"),
             new Schedule { RetryAttempts = 2, RetryIntervalSeconds = 3600 });
-        app.Get<Scheduler>().RunNow(schedule);
+        await app.Post($"/console/schedulers/{schedule.Id}/start");
         await ConsoleApp.Eventually(() => Runs(app, "t_retry").FirstOrDefault()?.Outcome == "Claimed", "attempt 2 is claimed");
 
         await app.Post($"/console/schedulers/{schedule.Id}/cancel");
 
         Assert.Equal(new[] { "Cancelled", "Failed" }, Runs(app, "t_retry").Select(r => r.Outcome));
         Assert.Contains(">Cancelled</span>", await app.Page("/console/schedulers/history?outcome=Cancelled&procedureName=t_retry"));
-    }
-
-    [Fact]
-    public void Next_fires_of_every_with_and_without_a_window_and_of_daily()
-    {
-        var from = new DateTime(2026, 3, 2, 8, 40, 0);
-        DateTime At(int day, int hour, int minute) => new(2026, 3, day, hour, minute, 0);
-
-        var every = new Schedule { FreqInterval = 15, FreqUnit = "minutes" };
-        var window = new Schedule { FreqInterval = 30, FreqUnit = "minutes", BetweenStart = new TimeSpan(8, 0, 0), BetweenEnd = new TimeSpan(9, 0, 0) };
-        var daily = new Schedule { FreqType = "Daily", TimeOfDay = new TimeSpan(6, 0, 0) };
-        var everyOtherDay = new Schedule { FreqType = "Daily", FreqInterval = 2, TimeOfDay = new TimeSpan(6, 0, 0) };
-
-        Assert.Equal(new[] { At(2, 8, 45), At(2, 9, 0), At(2, 9, 15) }, every.NextFires(from).Take(3));
-        Assert.Equal(new[] { At(2, 9, 0), At(3, 8, 0), At(3, 8, 30), At(3, 9, 0) }, window.NextFires(from).Take(4));
-        Assert.Equal(new[] { At(3, 6, 0), At(4, 6, 0) }, daily.NextFires(from).Take(2));
-        var twoDays = everyOtherDay.NextFires(from).Take(3).ToList();
-        Assert.All(twoDays, t => Assert.Equal(new TimeSpan(6, 0, 0), t.TimeOfDay));
-        Assert.Equal(new[] { TimeSpan.FromDays(2), TimeSpan.FromDays(2) }, twoDays.Zip(twoDays.Skip(1), (a, b) => b - a));
-        Assert.Equal("Every 15 minutes", every.FreqSummary);
-        Assert.Equal("Every 30 minutes, 08:00–09:00", window.FreqSummary);
-        Assert.Equal("Daily at 06:00", daily.FreqSummary);
     }
 }

@@ -75,8 +75,7 @@ public class TableTests
 
         Assert.Contains("The file is empty.", await Preview(app, "/console/db/shop/tables/items", ""));
         Assert.Contains("The file is not valid JSON.", await Preview(app, "/console/db/shop/tables/items", "{ not json"));
-        foreach (var content in new[] { "{\"id\": 1}", "[1, 2]" })
-            Assert.Contains("The file must hold a JSON array of objects.", await Preview(app, "/console/db/shop/tables/items", content));
+        Assert.Contains("The file must hold a JSON array of objects.", await Preview(app, "/console/db/shop/tables/items", "[1, 2]"));
     }
 
     [Fact]

@@ -136,11 +136,13 @@ public class Telemetry(TimeProvider clock)
 }
 
 /// <summary>Flushes the live metrics to the history every MetricsFlushSeconds.</summary>
-public class MetricsFlushService(Telemetry telemetry, SmartDataOptions options) : Microsoft.Extensions.Hosting.BackgroundService
+public class MetricsFlushService(Telemetry telemetry, SmartDataOptions options, TimeProvider clock) : Microsoft.Extensions.Hosting.BackgroundService
 {
+    private readonly PeriodicTimer _timer = new(TimeSpan.FromSeconds(Math.Max(1, options.MetricsFlushSeconds)), clock);
+
     protected override async Task ExecuteAsync(CancellationToken stoppingToken)
     {
-        using var timer = new PeriodicTimer(TimeSpan.FromSeconds(Math.Max(1, options.MetricsFlushSeconds)));
+        using var timer = _timer;
         while (await timer.WaitForNextTickAsync(stoppingToken))
             telemetry.Flush();
     }

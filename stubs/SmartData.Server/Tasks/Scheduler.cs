@@ -282,12 +282,14 @@ public class Scheduler(ProcedureExecutor executor, TimeProvider clock)
     }
 }
 
-/// <summary>Fires the due schedules, once a second.</summary>
-public class SchedulerService(Scheduler scheduler) : BackgroundService
+/// <summary>Fires the due schedules, once a second of the server's clock.</summary>
+public class SchedulerService(Scheduler scheduler, TimeProvider clock) : BackgroundService
 {
+    private readonly PeriodicTimer _timer = new(TimeSpan.FromSeconds(1), clock);
+
     protected override async Task ExecuteAsync(CancellationToken stoppingToken)
     {
-        using var timer = new PeriodicTimer(TimeSpan.FromSeconds(1));
+        using var timer = _timer;
         do scheduler.Tick();
         while (await timer.WaitForNextTickAsync(stoppingToken));
     }
