@@ -16,10 +16,13 @@ public sealed class ConsoleApp : IDisposable
     {
         _factory = new WebApplicationFactory<Program>()
             .WithWebHostBuilder(host => host.UseSetting("SmartData:DataFolder", DataFolder)
+                .UseSetting("SmartData:MetricsFlushSeconds", FlushSeconds.ToString())
                 .ConfigureTestServices(services => services.AddSingleton<TimeProvider>(Clock)));
         Client = _factory.CreateClient();
     }
 
+    /// <summary>Short enough that two flushes come before the example host's first fire.</summary>
+    public const int FlushSeconds = 10;
     public string DataFolder { get; } = Directory.CreateTempSubdirectory("smartdata-tests-").FullName;
     public FakeTimeProvider Clock { get; } = new(new DateTimeOffset(2026, 3, 2, 8, 40, 0, TimeSpan.Zero));
     public HttpClient Client { get; }

@@ -81,17 +81,30 @@ public class ProcedureTests
     }
 
     [Fact]
-    public async Task Historical_source_shows_what_a_flush_wrote_and_live_shows_the_values_now()
+    public async Task Historical_overview_adds_up_each_flush_interval_to_the_true_totals()
     {
         using var app = new ConsoleApp();
+        app.Get<ProcedureRegistry>().Register("t_ok", _ => Task.CompletedTask);
+        app.Get<ProcedureRegistry>().Register("t_bad", _ => throw new InvalidOperationException("bad"));
+        var executor = app.Get<ProcedureExecutor>();
         var telemetry = app.Get<Telemetry>();
-        telemetry.Count("t.flushed", null);
-        Assert.Contains("0 metric(s)", await app.Page("/console/metrics?tab=counters&name=t.flushed&source=db"));
+        async Task Flush()
+        {
+            app.Clock.Advance(TimeSpan.FromSeconds(ConsoleApp.FlushSeconds));
+            await ConsoleApp.Eventually(() => telemetry.HistoricalMetrics().Any(m => m.CreatedAt == telemetry.Now), "a flush");
+        }
+        string Card(string page, string label) => Regex.Match(page, label + @"</div>\s*<div[^>]*>([^<]*)</div>").Groups[1].Value;
 
-        telemetry.Flush();
-        telemetry.Count("t.flushed", null);
+        await executor.RunAsync("t_ok");
+        await Assert.ThrowsAsync<InvalidOperationException>(() => executor.RunAsync("t_bad"));
+        await Flush();
+        await executor.RunAsync("t_ok");
+        await executor.RunAsync("t_ok");
+        await Flush();
 
-        Assert.Equal("1", Row(await app.Page("/console/metrics?tab=counters&name=t.flushed&source=db"), "t.flushed")[2]);
-        Assert.Equal("2", Row(await app.Page("/console/metrics?tab=counters&name=t.flushed&source=live"), "t.flushed")[2]);
+        var historical = await app.Page("/console/metrics?source=db");
+        Assert.Equal(("4", "1"), (Card(historical, "Total Requests"), Card(historical, "Total Errors")));
+        var live = await app.Page("/console/metrics");
+        Assert.Equal(("4", "1"), (Card(live, "Total Requests"), Card(live, "Total Errors")));
     }
 }

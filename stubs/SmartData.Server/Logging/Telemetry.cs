@@ -21,6 +21,10 @@ public class Telemetry(TimeProvider clock)
         public double Value;
         public readonly List<double> Values = new();
         public DateTime UpdatedAt;
+        /// <summary>The counter's value and the number of values at the previous flush, and whether anything was recorded since.</summary>
+        public double FlushedValue;
+        public int FlushedCount;
+        public bool Recorded;
     }
 
     private readonly object _lock = new();
@@ -47,6 +51,7 @@ public class Telemetry(TimeProvider clock)
                 _live[(name, tags)] = metric = new Metric { Type = type };
             change(metric);
             metric.UpdatedAt = Now;
+            metric.Recorded = true;
         }
     }
 
@@ -54,32 +59,40 @@ public class Telemetry(TimeProvider clock)
     public List<MetricItem> LiveMetrics()
     {
         lock (_lock)
-            return _live.Select(kv => Snapshot(kv.Key.Name, kv.Key.Tags, kv.Value, kv.Value.UpdatedAt)).ToList();
+            return _live.Select(kv => Snapshot(kv.Key.Name, kv.Key.Tags, kv.Value.Type, kv.Value.Value, kv.Value.Values, kv.Value.UpdatedAt)).ToList();
     }
 
-    /// <summary>The copies that each flush wrote, oldest first.</summary>
+    /// <summary>The rows that each flush wrote, oldest first.</summary>
     public List<MetricItem> HistoricalMetrics()
     {
         lock (_lock)
             return _history.ToList();
     }
 
-    /// <summary>Writes a copy of every live metric, stamped with the time now, to the history.</summary>
+    /// <summary>Writes to the history, stamped with the time now, one row for each metric recorded since the previous flush,
+    /// with what it recorded in that interval: a counter's increase, a histogram's new values, a gauge's value now.</summary>
     public void Flush()
     {
         lock (_lock)
         {
             var now = Now;
-            _history.AddRange(_live.Select(kv => Snapshot(kv.Key.Name, kv.Key.Tags, kv.Value, now)));
+            foreach (var ((name, tags), metric) in _live.Where(kv => kv.Value.Recorded))
+            {
+                var value = metric.Type == "counter" ? metric.Value - metric.FlushedValue : metric.Value;
+                _history.Add(Snapshot(name, tags, metric.Type, value, metric.Values.Skip(metric.FlushedCount), now));
+                metric.FlushedValue = metric.Value;
+                metric.FlushedCount = metric.Values.Count;
+                metric.Recorded = false;
+            }
         }
     }
 
-    private static MetricItem Snapshot(string name, string? tags, Metric metric, DateTime createdAt)
+    private static MetricItem Snapshot(string name, string? tags, string type, double value, IEnumerable<double> values, DateTime createdAt)
     {
-        var item = new MetricItem { Name = name, Type = metric.Type, Tags = tags, Value = metric.Value, CreatedAt = createdAt };
-        if (metric.Type == "histogram" && metric.Values.Count > 0)
+        var item = new MetricItem { Name = name, Type = type, Tags = tags, Value = value, CreatedAt = createdAt };
+        var sorted = values.Order().ToList();
+        if (type == "histogram" && sorted.Count > 0)
         {
-            var sorted = metric.Values.Order().ToList();
             item.Count = sorted.Count;
             item.Value = sorted.Sum();
             item.Min = sorted[0];
