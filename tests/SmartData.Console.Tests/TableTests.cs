@@ -68,7 +68,7 @@ public class TableTests
     }
 
     [Fact]
-    public async Task Preview_of_an_empty_file_or_one_not_holding_an_array_of_objects_gives_an_error()
+    public async Task Preview_of_an_empty_file_or_one_not_holding_an_array_of_objects_with_distinct_keys_gives_an_error()
     {
         using var app = new ConsoleApp();
         await app.Store.ExecuteAsync("shop", string.Format(Items, "items"));
@@ -76,6 +76,21 @@ public class TableTests
         Assert.Contains("The file is empty.", await Preview(app, "/console/db/shop/tables/items", ""));
         Assert.Contains("The file is not valid JSON.", await Preview(app, "/console/db/shop/tables/items", "{ not json"));
         Assert.Contains("The file must hold a JSON array of objects.", await Preview(app, "/console/db/shop/tables/items", "[1, 2]"));
+        Assert.Contains("An object in the file repeats a key.", await Preview(app, "/console/db/shop/tables/items", "[{\"id\": 1, \"id\": 2}]"));
+    }
+
+    [Fact]
+    public async Task An_import_whose_rows_are_over_4_MB_goes_through()
+    {
+        using var app = new ConsoleApp();
+        await app.Store.ExecuteAsync("shop", string.Format(Items, "items"));
+        var note = new string('x', 120);
+        var json = "[" + string.Join(",", Enumerable.Range(1, 40_000).Select(i => $"{{\"id\": {i}, \"note\": \"{note}\"}}")) + "]";
+
+        var result = await Import(app, "/console/db/shop/tables/items", json);
+
+        Assert.Contains("Imported 40000 row(s) into items.", result);
+        Assert.Equal(40_000L, (await app.Store.QueryAsync("shop", "SELECT count(*) AS n FROM items"))[0]["n"]);
     }
 
     [Fact]

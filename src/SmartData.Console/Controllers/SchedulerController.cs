@@ -40,8 +40,8 @@ public class SchedulerController(Scheduler scheduler) : Controller
     [HttpPost("schedulers/{id:int}/start")]
     public IActionResult Start(int id) => Act(id, schedule =>
     {
-        scheduler.RunNow(schedule);
-        return $"Started {schedule.ProcedureName}, attempt 1.";
+        var run = scheduler.RunNow(schedule);
+        return $"Started {schedule.ProcedureName}, attempt {run.AttemptNumber}.";
     });
 
     [HttpPost("schedulers/{id:int}/cancel")]

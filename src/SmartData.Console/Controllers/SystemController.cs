@@ -77,7 +77,7 @@ public class SystemController(Telemetry telemetry, ProcedureRegistry procedures,
     [HttpGet("backups")]
     public IActionResult Backups() => View(backups.List());
 
-    [HttpPost("backups/upload")]
+    [HttpPost("backups/upload"), DisableRequestSizeLimit, RequestFormLimits(MultipartBodyLengthLimit = long.MaxValue)]
     public async Task<IActionResult> Upload(IFormFile? file)
     {
         if (file is null) return BadRequest(new { message = "No file was sent." });

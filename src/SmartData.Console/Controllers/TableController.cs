@@ -29,7 +29,7 @@ public class TableController(DatabaseStore store) : Controller
     public async Task<IActionResult> Import(string db, string table) =>
         await TableExists(db, table) ? View(new ImportViewModel { Db = db, Table = table }) : NotFound();
 
-    [HttpPost(TablePath + "import/preview")]
+    [HttpPost(TablePath + "import/preview"), DisableRequestSizeLimit, RequestFormLimits(MultipartBodyLengthLimit = long.MaxValue)]
     public async Task<IActionResult> Preview(string db, string table, IFormFile? file)
     {
         if (!await TableExists(db, table)) return NotFound();
@@ -52,7 +52,7 @@ public class TableController(DatabaseStore store) : Controller
         return PartialView("_ImportPreview", model);
     }
 
-    [HttpPost(TablePath + "import")]
+    [HttpPost(TablePath + "import"), DisableRequestSizeLimit, RequestFormLimits(ValueLengthLimit = int.MaxValue, MultipartBodyLengthLimit = long.MaxValue)]
     public async Task<IActionResult> DoImport(string db, string table, string? rows)
     {
         if (!await TableExists(db, table)) return NotFound();
@@ -101,9 +101,16 @@ public class TableController(DatabaseStore store) : Controller
         }
         if (root.ValueKind != JsonValueKind.Array || root.EnumerateArray().Any(e => e.ValueKind != JsonValueKind.Object))
             throw new FormatException("The file must hold a JSON array of objects.");
-        return root.EnumerateArray()
-            .Select(e => e.EnumerateObject().ToDictionary(p => p.Name, p => ValueOf(p.Value)))
-            .ToList();
+        try
+        {
+            return root.EnumerateArray()
+                .Select(e => e.EnumerateObject().ToDictionary(p => p.Name, p => ValueOf(p.Value)))
+                .ToList();
+        }
+        catch (ArgumentException)
+        {
+            throw new FormatException("An object in the file repeats a key.");
+        }
     }
 
     private static object? ValueOf(JsonElement value) => value.ValueKind switch

@@ -8,7 +8,6 @@ namespace SmartData.Tasks;
 
 public class ScheduleRun
 {
-    public long Id { get; set; }
     public int ScheduleId { get; set; }
     public string ScheduleName { get; set; } = "";
     public string ProcedureName { get; set; } = "";
@@ -125,7 +124,6 @@ public class Scheduler(ProcedureExecutor executor, TimeProvider clock)
     private readonly object _lock = new();
     private readonly List<Schedule> _schedules = new();
     private readonly List<ScheduleRun> _runs = new();
-    private long _lastRunId;
 
     public string InstanceId { get; } = $"{Environment.MachineName}-{Environment.ProcessId}";
 
@@ -233,7 +231,6 @@ public class Scheduler(ProcedureExecutor executor, TimeProvider clock)
         };
         lock (_lock)
         {
-            run.Id = ++_lastRunId;
             _runs.Add(run);
             lock (schedule.Runs) schedule.Runs.Add(run);
         }
