@@ -16,7 +16,7 @@ public class BackupStore(DatabaseStore store)
 
     public List<BackupFile> List() =>
         Directory.Exists(Folder)
-            ? new DirectoryInfo(Folder).GetFiles("*" + Extension)
+            ? new DirectoryInfo(Folder).GetFiles("*" + Extension, new EnumerationOptions { MatchCasing = MatchCasing.CaseInsensitive, AttributesToSkip = 0 })
                 .OrderByDescending(f => f.LastWriteTime)
                 .Select(f => new BackupFile { Name = f.Name, Size = f.Length, StoredOn = f.LastWriteTime })
                 .ToList()
@@ -31,9 +31,11 @@ public class BackupStore(DatabaseStore store)
         if (length == 0)
             throw new ArgumentException("The file is empty.");
         Directory.CreateDirectory(Folder);
+        // Written under another name first, so that a copy cut short leaves no partial backup in the list.
         var path = Path.Combine(Folder, name);
-        await using (var file = File.Create(path))
+        await using (var file = File.Create(path + ".part"))
             await content.CopyToAsync(file, cancellationToken);
+        File.Move(path + ".part", path, true);
         var info = new FileInfo(path);
         return new BackupFile { Name = info.Name, Size = info.Length, StoredOn = info.LastWriteTime };
     }

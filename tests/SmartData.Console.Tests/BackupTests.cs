@@ -17,6 +17,7 @@ public class BackupTests
         using var app = new ConsoleApp();
 
         using var response = await Upload(app, "nightly.smartbackup", new byte[2048]);
+        using var upper = await Upload(app, "WEEKLY.SMARTBACKUP", new byte[10]);
 
         Assert.Equal(HttpStatusCode.OK, response.StatusCode);
         var saved = await response.Content.ReadFromJsonAsync<Dictionary<string, object>>();
@@ -25,6 +26,7 @@ public class BackupTests
         Assert.Equal(2048, new FileInfo(Path.Combine(app.DataFolder, "backups", "nightly.smartbackup")).Length);
         var page = await app.Page("/console/backups");
         Assert.Contains(">nightly.smartbackup</td>", page);
+        Assert.Contains(">WEEKLY.SMARTBACKUP</td>", page);
         Assert.Contains("id=\"upload-picker\"", page);
         Assert.Contains("/console/assets/backup-upload.js", page);
     }

@@ -104,6 +104,9 @@ public class ProcedureTests
 
         var historical = await app.Page("/console/metrics?source=db");
         Assert.Equal(("4", "1"), (Card(historical, "Total Requests"), Card(historical, "Total Errors")));
+        // Auto-refresh asks with the page's source and name, and swaps the figures inside #metrics-content, which keeps its trigger.
+        Assert.Contains("el.setAttribute('hx-include', \"[name='name'],[name='source']\");", historical);
+        Assert.Contains("el.setAttribute('hx-select', '#metrics-content > *');", historical);
         var live = await app.Page("/console/metrics");
         Assert.Equal(("4", "1"), (Card(live, "Total Requests"), Card(live, "Total Errors")));
     }
