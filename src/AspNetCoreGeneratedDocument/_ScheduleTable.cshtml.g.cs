@@ -16,16 +16,7 @@ namespace AspNetCoreGeneratedDocument
     using Microsoft.AspNetCore.Mvc.Razor.TagHelpers;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Mvc.ViewFeatures.Buffers;
-    using SmartData.Server.WebExtensions;
-    using SmartData.Contracts;
-    using SmartData.Server.Code;
-    using SmartData.Server.Logging;
-    using SmartData.Console.Models;
-    using System.Threading.Tasks;
     using Microsoft.AspNetCore;
-    using Microsoft.AspNetCore.Hosting;
-    using Microsoft.AspNetCore.Http;
-    using Microsoft.AspNetCore.Builder;
     using Microsoft.Extensions.Configuration;
     using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Extensions.Hosting;
@@ -34,9 +25,6 @@ namespace AspNetCoreGeneratedDocument
     using SmartData.Tasks;
     using Microsoft.AspNetCore.Html;
     using Microsoft.AspNetCore.Mvc.ModelBinding;
-    using Microsoft.AspNetCore.Mvc.Rendering;
-    using Microsoft.AspNetCore.Routing;
-    using Microsoft.AspNetCore.Mvc.ViewFeatures;
 #nullable restore
 using SmartData.Server.WebExtensions;
 
