@@ -335,7 +335,7 @@ WriteAttributeValue("", 1996, Routes.Prefix, 1996, 14, false);
                 // This covers the same five outcomes as the dropdown. Any other string, including
                 // null, falls through to no background and grey text, so a new outcome needs a
                 // case here to get its own colour.
-                var badgeColors = r.Outcome switch
+                var (bg, fg) = r.Outcome switch
                 {
                     "Succeeded" => ("bg-emerald-50", "text-emerald-600"),
                     "Failed"    => ("bg-red-50",     "text-red-600"),
@@ -432,9 +432,9 @@ WriteAttributeValue("", 4634, r.ScheduleId, 4634, 13, false);
             BeginWriteAttribute("class", " class=\"", 4986, "\"", 5050, 7);
 #nullable restore
             // The colour pair comes first, then the fixed badge classes. For an unknown outcome
-            // Item1 is empty, so only the grey text class applies.
-            WriteAttributeValue("", 4994, badgeColors.Item1, 4994, 3, false);
-            WriteAttributeValue(" ", 4997, badgeColors.Item2, 4998, 3, false);
+            // bg is empty, so only the grey text class applies.
+            WriteAttributeValue("", 4994, bg, 4994, 3, false);
+            WriteAttributeValue(" ", 4997, fg, 4998, 3, false);
 #nullable disable
             WriteAttributeValue(" ", 5001, "inline-flex", 5002, 12, true);
             WriteAttributeValue(" ", 5013, "px-2", 5014, 5, true);

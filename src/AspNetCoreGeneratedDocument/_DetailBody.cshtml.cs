@@ -707,7 +707,7 @@ AddHtmlAttributeValue("", 5701, s.Id, 5701, 5, false);
                     // included, falls to the last arm: no background and grey text. The class
                     // names stay whole string literals so Tailwind's source scan emits them.
                     // Building them from pieces would leave the badge unstyled.
-                    var (rowClass, textClass) = run.Outcome switch
+                    var (bg, fg) = run.Outcome switch
                     {
                         "Succeeded" => ("bg-emerald-50", "text-emerald-600"),
                         "Failed"    => ("bg-red-50", "text-red-600"),
@@ -741,13 +741,13 @@ AddHtmlAttributeValue("", 5701, s.Id, 5701, 5, false);
 #nullable disable
             );
             WriteLiteral("</td>\r\n                        <td class=\"px-3 py-2 text-xs\"><span");
-            // The badge's classes are rowClass, textClass, then the fixed layout classes. For an
-            // unknown outcome rowClass is "", so only the text colour applies.
+            // The badge's classes are bg, fg, then the fixed layout classes. For an
+            // unknown outcome bg is "", so only the text colour applies.
             BeginWriteAttribute("class", " class=\"", 10025, "\"", 10089, 7);
             WriteAttributeValue("", 10033, 
 #nullable restore
 #line 158 "C:\Users\taltevel\Desktop\SmartDataConsoleApp\StarterKit\SmartData.Console\Views\Scheduler\_DetailBody.cshtml"
-              rowClass
+              bg
 
 #line default
 #line hidden
@@ -756,7 +756,7 @@ AddHtmlAttributeValue("", 5701, s.Id, 5701, 5, false);
             WriteAttributeValue(" ", 10036, 
 #nullable restore
 #line 158 "C:\Users\taltevel\Desktop\SmartDataConsoleApp\StarterKit\SmartData.Console\Views\Scheduler\_DetailBody.cshtml"
-                         textClass
+                         fg
 
 #line default
 #line hidden
